@@ -135,6 +135,7 @@ using System.IO;
             /// </summary>
             private void dar_formato(string e)
             {
+                if(!activo) return;//una respuesta que llega tras finalizar el muestreo se descarta
                 //Guarda los datos en el fichero TXT
                 if (e[7].ToString()=="+" || e[6].ToString()=="+")
                 {
@@ -300,7 +301,7 @@ using System.IO;
                 activo=false;//desactivo el muestreo
 
                 // Closing the writer flushes the buffered lines to disk. Replies that arrive after
-                // this point would hit a closed writer.
+                // this point are dropped by dar_formato.
                 sw.Close();//cerrar el fichero de texto para que se puedan ver los resultados finales
 
                 puertoGPIB.Output = "REN\r";//modo colaboración

@@ -75,6 +75,7 @@ public partial class Ensayo_por_ciclos : Form{
 	}
 	
 	private void dar_formato(string e){
+		if(!activo) return; //Una respuesta que llega tras finalizar el muestreo se descarta
 		
 		// Accepts only replies with a '+' at index 6 or 7, where the exponent sign sits for
 		// mantissas with four or five decimals; anything else is ignored and not logged.
