@@ -288,8 +288,7 @@ using System.IO;
                 //la ventana del programa aun
                 tReloj.Stop();
                 final.Stop();
-                // retraso_inicial_fuerza_hora is not stopped here. If the run ends within its
-                // first 3 s, it can still fire and start fuerza_hora afterwards.
+                retraso_inicial_fuerza_hora.Stop();//también el retraso, por si se finaliza en los 3 primeros segundos
                 fuerza_hora.Stop();
 
                 puertoGPIB.Output = "REN\r";//modo colaboración

@@ -250,6 +250,7 @@ public partial class Ensayo_por_ciclos : Form{
 			tReloj.Stop();
 			final.Stop();
 			fuerza_hora.Stop();
+			retraso_inicial_fuerza_hora.Stop();
 			ciclo1.Stop();
 			ciclo2.Stop();
 			// The output is switched off before the voltage is set to 0 V, and the file is closed

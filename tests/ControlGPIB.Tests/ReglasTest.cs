@@ -85,6 +85,22 @@ namespace ControlGPIB.Tests
         }
 
         [Theory, MemberData(nameof(Ensayos))]
+        public void Un_muestreo_de_menos_de_3_s_no_deja_su_retraso_borrando_la_maxima_del_siguiente(Type tipo)
+        {
+            Form f = Abrir(tipo);
+            Iniciar(f, "10V");
+            Esperar(300);
+            Pulsar(f, "fin_muestreo");
+            Iniciar(f, "10V");
+            Esperar(4000);
+            Campo<ComboBox>(f, "comboBox1").SelectedItem = "4V";
+            Pulsar(f, "envia_voltaje");
+            Esperar(2500);
+
+            Assert.Equal("5 A", Campo<Label>(f, "label_fuerza").Text);
+        }
+
+        [Theory, MemberData(nameof(Ensayos))]
         public void Dar_formato_lee_tres_o_cuatro_decimales_y_salta_otras_respuestas(Type tipo)
         {
             Form f = Abrir(tipo);
