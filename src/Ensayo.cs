@@ -125,8 +125,9 @@ using System.IO;
             {
                 // Time of the sample in seconds, with the first sample at 0. For example, with a
                 // 500 ms period, sample 1 gives 0 s and sample 3 gives 1.0 s. It uses the counter
-                // at the moment the reply arrives, not the moment it was requested.
-                double tiempo=numero_muestra*((double)frecuenciaMuestreo/1000)-((double)frecuenciaMuestreo/1000);
+                // at the moment the reply arrives, not the moment it was requested, and the period
+                // of the running timer, not the one edited in the box since.
+                double tiempo=numero_muestra*((double)tReloj.Interval/1000)-((double)tReloj.Interval/1000);
             
                 sw.WriteLine(e+"     "+numero_muestra+"    "+tiempo);
             }
@@ -137,7 +138,7 @@ using System.IO;
             {
                 if(!activo) return;//una respuesta que llega tras finalizar el muestreo se descarta
                 //Guarda los datos en el fichero TXT
-                if (e[7].ToString()=="+" || e[6].ToString()=="+")
+                if (e[7].ToString()=="+" || e[6].ToString()=="+" || e[7].ToString()=="-" || e[6].ToString()=="-")
                 {
                     //escribir en el archivo
                     int punto=e.IndexOf(".");
@@ -145,9 +146,9 @@ using System.IO;
                 
                     double fuerza2=double.Parse(e.Substring(punto+1,(E-punto-1)));
                     int exponente;
-                    // Only the single character two places after "E" is read as the exponent, so
-                    // the reply is expected to have the shape digit '.' digits 'E' sign digit.
-                    exponente=int.Parse(e[E+2].ToString());
+                    // The sign and the single digit after "E" are read as the exponent, so the
+                    // reply is expected to have the shape digit '.' digits 'E' sign digit.
+                    exponente=int.Parse(e.Substring(E+1,2));
                     // Worked example for the reply "1.2345E+00": punto=1, E=6, the fraction digits
                     // "2345" parse to 2345, and the exponent is 0. The division gives
                     // 2345/10^(4-0)=0.2345, and the next line adds 1*10^0, so the result is
@@ -179,6 +180,12 @@ using System.IO;
                     //select donde se debe comprobar que el tiempo de muestreo lo comporta el puerto de comunicación (la constante frecuenciaMuestreo)
                     if(frecuenciaMuestreo>=200)
                     {
+                        //una casilla de duración vacía guarda 0 horas, que el timer "final" no admite
+                        if(tiempoMuestreo<1)
+                        {
+                            MessageBox.Show(this,"Numero incorrecto\rEl numero debe estar entre 1 y 596\ry no puede contener caracteres que no sean numeros ","Error",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+                            return;
+                        }
                         //probar a crear el archivo
                         try 
                         {
@@ -260,11 +267,11 @@ using System.IO;
                 try
                 {
                     // Percentage of samples taken against the total expected. For example, 10 h at
-                    // 1000 ms gives 36,000,000/1000 = 36000 samples, so sample 360 shows 1%. A
-                    // value above 100 makes the bar throw, and so does a total of zero
-                    // (tiempoMuestreo 0 after an empty box). The catch turns both cases into a
-                    // full bar.
-                    progreso.Value=(numero_muestra*100)/((tiempoMuestreo*3600000)/(frecuenciaMuestreo));
+                    // 1000 ms gives 36,000,000/1000 = 36000 samples, so sample 360 shows 1%. It uses
+                    // the running timers, not the boxes edited since. A value above 100 makes the
+                    // bar throw, and so does a total of zero (a period longer than the run). The
+                    // catch turns both cases into a full bar.
+                    progreso.Value=(numero_muestra*100)/(final.Interval/tReloj.Interval);
                 }
                 catch(Exception ex)
                 {

@@ -77,9 +77,9 @@ public partial class Ensayo_por_ciclos : Form{
 	private void dar_formato(string e){
 		if(!activo) return; //Una respuesta que llega tras finalizar el muestreo se descarta
 		
-		// Accepts only replies with a '+' at index 6 or 7, where the exponent sign sits for
-		// mantissas with four or five decimals; anything else is ignored and not logged.
-		if(e[7] == '+' || e[6] == '+'){
+		// Accepts only replies with a '+' or '-' at index 6 or 7, where the exponent sign sits for
+		// mantissas with three or four decimals; anything else is ignored and not logged.
+		if(e[7] == '+' || e[6] == '+' || e[7] == '-' || e[6] == '-'){
 			
 			// Builds the value from the leading digit, the decimals and one exponent digit. For
 			// "1.2345E+1": aux1=1, aux2=6, decimals 2345, potencia=1, 2345/10^(6-1-1-1)=2.345,
@@ -88,10 +88,10 @@ public partial class Ensayo_por_ciclos : Form{
 			int aux2 = e.IndexOf("E");
 			double intensidad = double.Parse(e.Substring(aux1+1,aux2-aux1-1));
 
-			// Only the first character after the exponent sign is read, so the exponent is taken
+			// Only the sign and the first character after it are read, so the exponent is taken
 			// as a single digit.
-			char x = e[aux2+2];
-			int potencia = int.Parse(x.ToString());
+			string x = e.Substring(aux2+1,2);
+			int potencia = int.Parse(x);
 
 			// Scales the decimals so they sit below the leading digit after multiplying by
 			// 10^potencia.
@@ -119,6 +119,13 @@ public partial class Ensayo_por_ciclos : Form{
 					MessageBox.Show(this, "El periodo de muestreo debe ser como mínimo de 200 ms"+
 					               "\rA menor periodo mayor probabilidad de perdida de algun dato y "+
 					               "\rmenor precisión en el tiempo de muestreo.","Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
+				
+				if(tiempoMuestreo < 1 || duracionCiclo1 < 1 || duracionCiclo2 < 1){//Una casilla de duración vacía guarda 0 horas, que los relojes no admiten
+					MessageBox.Show(this, "Numero incorrecto"+
+					               "\rEl numero debe estar entre 1 y 596"+
+					               "\ry no puede contener caracteres que no sean numeros ","Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
 				
@@ -221,7 +228,7 @@ public partial class Ensayo_por_ciclos : Form{
 		fuerza_hora.Stop(); //Deshabilitamos el reloj que indica cuando resetear el la fuerza máxima de la última hora
 		
 		//restauramos el tiempo indicando que el actual ciclo ha finalizado
-		tiempo = ciclo * (duracionCiclo1 + duracionCiclo2) * 3600.0 - frecuenciaMuestreo/1000.0;
+		tiempo = ciclo * ((double)ciclo1.Interval + ciclo2.Interval) / 1000.0 - periodo_en_segundos;//Los relojes guardan las duraciones con las que se inició el muestreo
 		
 		desactiva_salida_Click(sender, e); //desactivamos la salida de la fuente
 	}

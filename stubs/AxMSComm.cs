@@ -101,11 +101,11 @@ namespace AxMSCommLib
             }
         }
 
-        //Escribe la corriente como un dígito, cuatro decimales y un exponente positivo de una cifra: 1.0000E+1
+        //Escribe la corriente como un dígito, cuatro decimales y un exponente con signo de una cifra: 1.0000E+1, 5.0000E-1
         private static string formato_medida(double corriente)
         {
-            int exponente = corriente >= 10 ? (int)Math.Floor(Math.Log10(corriente)) : 0;
-            return (corriente / Math.Pow(10, exponente)).ToString("0.0000", CultureInfo.InvariantCulture) + "E+" + exponente;
+            int exponente = corriente > 0 ? (int)Math.Floor(Math.Log10(corriente)) : 0;
+            return (corriente / Math.Pow(10, exponente)).ToString("0.0000", CultureInfo.InvariantCulture) + "E" + exponente.ToString("+0;-0");
         }
 
         private void entregar_respuestas(object sender, EventArgs e)

@@ -34,6 +34,11 @@ namespace ControlGPIB.Tests
             caja.Text = "";
             Assert.Equal(0, Campo<int>(f, variable));
             Assert.Single(mensajes);
+
+            // Con la casilla vacía el muestreo no se inicia
+            Pulsar(f, "inicia_muestreo");
+            Assert.Equal(2, mensajes.Count);
+            Assert.False(File.Exists(log));
         }
 
         [Theory, MemberData(nameof(Ensayos))]

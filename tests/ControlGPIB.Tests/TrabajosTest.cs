@@ -42,11 +42,15 @@ namespace ControlGPIB.Tests
             voltaje.SelectedItem = "12V";
             Pulsar(f, "envia_voltaje");
             Esperar(500);
+            // Por debajo de 1 A la fuente responde con exponente negativo
+            voltaje.SelectedItem = "1V";
+            Pulsar(f, "envia_voltaje");
+            Esperar(500);
             Pulsar(f, "fin_muestreo");
 
             string[] corrientes = Lineas().Select(l => l[0]).ToArray();
-            Assert.Equal(new[] { "0", "6" }, corrientes.Distinct());
-            Assert.Equal("6", corrientes.Last());
+            Assert.Equal(new[] { "0", "6", (0.5).ToString() }, corrientes.Distinct());
+            Assert.Equal((0.5).ToString(), corrientes.Last());
         }
 
         [Theory, MemberData(nameof(Ensayos))]
