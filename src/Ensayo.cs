@@ -559,7 +559,7 @@ using System.IO;
             // 
             // comboBox1
             // 
-            this.comboBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(9.0F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.comboBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Items.AddRange(new object[] {
                                                             "0V",
@@ -622,7 +622,7 @@ using System.IO;
             // 
             // textBox1
             // 
-            this.textBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(9.0F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.textBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.textBox1.Location = new System.Drawing.Point(23, 35);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(100, 21);
@@ -632,7 +632,7 @@ using System.IO;
             // 
             // inicia_muestreo
             // 
-            this.inicia_muestreo.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(10.0F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.inicia_muestreo.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.inicia_muestreo.Location = new System.Drawing.Point(295, 298);
             this.inicia_muestreo.Name = "inicia_muestreo";
             this.inicia_muestreo.Size = new System.Drawing.Size(160, 42);
@@ -651,7 +651,7 @@ using System.IO;
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(9.0F), System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.label2.Location = new System.Drawing.Point(112, 348);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(57, 15);
@@ -737,7 +737,7 @@ using System.IO;
             // 
             // fin_muestreo
             // 
-            this.fin_muestreo.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(9.5F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.fin_muestreo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.fin_muestreo.Location = new System.Drawing.Point(295, 358);
             this.fin_muestreo.Name = "fin_muestreo";
             this.fin_muestreo.Size = new System.Drawing.Size(160, 31);
@@ -759,7 +759,7 @@ using System.IO;
             // label_fuerza
             // 
             this.label_fuerza.AutoSize = true;
-            this.label_fuerza.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(10.0F), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.label_fuerza.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.label_fuerza.Location = new System.Drawing.Point(91, 25);
             this.label_fuerza.Name = "label_fuerza";
             this.label_fuerza.Size = new System.Drawing.Size(32, 17);

@@ -75,7 +75,7 @@ using System.IO;
             // 
             // abre_ensayo
             // 
-            this.abre_ensayo.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(10.0F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.abre_ensayo.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.abre_ensayo.Location = new System.Drawing.Point(23, 22);
             this.abre_ensayo.Name = "abre_ensayo";
             this.abre_ensayo.Size = new System.Drawing.Size(160, 42);
@@ -86,7 +86,7 @@ using System.IO;
             // 
             // abre_ensayo_por_ciclos
             // 
-            this.abre_ensayo_por_ciclos.Font = new System.Drawing.Font("Microsoft Sans Serif", (float)(10.0F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.abre_ensayo_por_ciclos.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.abre_ensayo_por_ciclos.Location = new System.Drawing.Point(203, 22);
             this.abre_ensayo_por_ciclos.Name = "abre_ensayo_por_ciclos";
             this.abre_ensayo_por_ciclos.Size = new System.Drawing.Size(160, 42);
