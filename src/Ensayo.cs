@@ -73,7 +73,7 @@ using System.IO;
                 iniciaPuerto();
             }
             /// <summary>
-            /// preFunción para inicializar el puerto serie
+            /// Función para inicializar el puerto serie
             /// </summary>
             private void iniciaPuerto()
             {
@@ -144,7 +144,7 @@ using System.IO;
                     int punto=e.IndexOf(".");
                     int E=e.IndexOf("E");
                 
-                    double fuerza2=double.Parse(e.Substring(punto+1,(E-punto-1)));
+                    double fuerza=double.Parse(e.Substring(punto+1,(E-punto-1)));
                     int exponente;
                     // The sign and the single digit after "E" are read as the exponent, so the
                     // reply is expected to have the shape digit '.' digits 'E' sign digit.
@@ -153,17 +153,17 @@ using System.IO;
                     // "2345" parse to 2345, and the exponent is 0. The division gives
                     // 2345/10^(4-0)=0.2345, and the next line adds 1*10^0, so the result is
                     // 1.2345.
-                    fuerza2=fuerza2/(Math.Pow(10,(E-punto-1-exponente)));
+                    fuerza=fuerza/(Math.Pow(10,(E-punto-1-exponente)));
                     // Only the first character is taken as the integer part, so the value before
                     // the point must be a single digit.
-                    fuerza2=int.Parse(e[0].ToString())*Math.Pow(10,exponente)+fuerza2;
-                    this.guardar_en_fichero(fuerza2.ToString());
+                    fuerza=int.Parse(e[0].ToString())*Math.Pow(10,exponente)+fuerza;
+                    this.guardar_en_fichero(fuerza.ToString());
 
                     // fuerza_max_hora only ever grows here. It is lowered only by the hourly timer
                     // resetting it to 0.
-                    if(fuerza2>fuerza_max_hora)
+                    if(fuerza>fuerza_max_hora)
                     {
-                        fuerza_max_hora=fuerza2;
+                        fuerza_max_hora=fuerza;
                     }
 
                 }

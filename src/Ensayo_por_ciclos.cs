@@ -82,20 +82,19 @@ public partial class Ensayo_por_ciclos : Form{
 		if(e[7] == '+' || e[6] == '+' || e[7] == '-' || e[6] == '-'){
 			
 			// Builds the value from the leading digit, the decimals and one exponent digit. For
-			// "1.2345E+1": aux1=1, aux2=6, decimals 2345, potencia=1, 2345/10^(6-1-1-1)=2.345,
+			// "1.2345E+1": punto=1, E=6, decimals 2345, potencia=1, 2345/10^(6-1-1-1)=2.345,
 			// plus 1*10^1 gives 12.345.
-			int aux1 = e.IndexOf(".");
-			int aux2 = e.IndexOf("E");
-			double intensidad = double.Parse(e.Substring(aux1+1,aux2-aux1-1));
+			int punto = e.IndexOf(".");
+			int E = e.IndexOf("E");
+			double intensidad = double.Parse(e.Substring(punto+1,E-punto-1));
 
 			// Only the sign and the first character after it are read, so the exponent is taken
 			// as a single digit.
-			string x = e.Substring(aux2+1,2);
-			int potencia = int.Parse(x);
+			int potencia = int.Parse(e.Substring(E+1,2));
 
 			// Scales the decimals so they sit below the leading digit after multiplying by
 			// 10^potencia.
-			intensidad /= Math.Pow(10, aux2 - aux1 - 1 - potencia);
+			intensidad /= Math.Pow(10, E - punto - 1 - potencia);
 			intensidad += int.Parse(e[0].ToString()) * Math.Pow(10,potencia);
 			
 			guardar_en_fichero(intensidad.ToString());
@@ -283,8 +282,8 @@ public partial class Ensayo_por_ciclos : Form{
 			// Items look like "12V"; the text before "V" is sent as the voltage. No selection
 			// makes SelectedItem null, and the exception shows the message.
 			voltaje = comboBox1.SelectedItem.ToString();
-			int aux = voltaje.IndexOf("V");
-			voltaje = voltaje.Substring(0,aux);
+			int v = voltaje.IndexOf("V");
+			voltaje = voltaje.Substring(0,v);
 	
 			puertoGPIB.Output = "REN\r"; //Conectamos fuente de corriente
 			puertoGPIB.Output = "SOUR:VOLT "+voltaje+"\r"; //Ordenamos voltaje a la fuente de corriente (Puerto por donde mandar la fuente)
