@@ -55,7 +55,7 @@ using System.IO;
         /// only this form's copies.
         /// </summary>
         private int tiempoMuestreo=Inicio.tiempo_muestreo;//indica la duración de todo el ensayo
-        private int frecuenciaMuestreo=Inicio.periodo_muestreo;//indica cada cuanta frecuencia se envia el comando para recuperar los datos
+        private int periodoMuestreo=Inicio.periodo_muestreo;//indica cada cuantos ms se envia el comando para recuperar los datos
         private int puerto = Inicio.puerto;//Puerto donde esta conectada la interfaz GPIV
         private string dir=Inicio.dir;//directorio absoluto donde se guarda el fichero del muestreo
 
@@ -69,7 +69,7 @@ using System.IO;
                 //Inicializa los componentes
                 InitializeComponent();
                 textBox1.Text=tiempoMuestreo.ToString();
-                textBox2.Text=frecuenciaMuestreo.ToString();
+                textBox2.Text=periodoMuestreo.ToString();
                 iniciaPuerto();
             }
             /// <summary>
@@ -177,8 +177,8 @@ using System.IO;
                 //si no hay ningun muestreo activo procede, sino avisa
                 if(activo==false)
                 {
-                    //select donde se debe comprobar que el tiempo de muestreo lo comporta el puerto de comunicación (la constante frecuenciaMuestreo)
-                    if(frecuenciaMuestreo>=200)
+                    //select donde se debe comprobar que el tiempo de muestreo lo comporta el puerto de comunicación (la constante periodoMuestreo)
+                    if(periodoMuestreo>=200)
                     {
                         //una casilla de duración vacía guarda 0 horas, que el timer "final" no admite
                         if(tiempoMuestreo<1)
@@ -205,7 +205,7 @@ using System.IO;
 
                         //se crea el timer
                         tReloj=new System.Windows.Forms.Timer();
-                        tReloj.Interval=frecuenciaMuestreo;
+                        tReloj.Interval=periodoMuestreo;
                         tReloj.Tick+= new EventHandler(recibir_intensidad);
 
                         //creo un segundo timer interno que controlará el tiempo de finalización del muestreo
@@ -234,7 +234,7 @@ using System.IO;
 
                         puertoGPIB.Output = "OUTP:STAT 1\r";//Activo la salida de la fuente
 
-                        //iniciados los timers, el que hace el muestreo cada "frecuenciaMuestreo" (tiempo indicado por el usuario)
+                        //iniciados los timers, el que hace el muestreo cada "periodoMuestreo" (tiempo indicado por el usuario)
                         //y el que finaliza todo el muestreo después de "tiempoMuestreo" (tiempo indicado por el usuario)
                         retraso_inicial_fuerza_hora.Start();//retraso de 3 segundos antes de empezar a contar la corriente máxima de la ultima hora
                         // The sampling and end timers start after activo is set and the writer is
@@ -421,7 +421,7 @@ using System.IO;
             try
             {
                 if(textBox2.Text=="")
-                    frecuenciaMuestreo=0;
+                    periodoMuestreo=0;
                 else
                 {
                     // This only checks for at least 1. The 200 ms minimum is enforced when
@@ -429,14 +429,14 @@ using System.IO;
                     if(Int32.Parse(textBox2.Text) <1)
                         throw new Exception();
                     else
-                        frecuenciaMuestreo=Int32.Parse(textBox2.Text);
+                        periodoMuestreo=Int32.Parse(textBox2.Text);
                 }
             }
             catch(Exception ex)
             {
                 MessageBox.Show(this,"Numero incorrecto\rEl numero debe estar entre 200 y 2147483647\ry no puede contener caracteres que no sean numeros ","Error",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
-                frecuenciaMuestreo=Inicio.periodo_muestreo;
-                textBox2.Text=frecuenciaMuestreo.ToString();
+                periodoMuestreo=Inicio.periodo_muestreo;
+                textBox2.Text=periodoMuestreo.ToString();
             }
         }
  

@@ -7,7 +7,7 @@ public partial class Ensayo_por_ciclos : Form{
 	
 	//VARIABLES DEL EXPERIMENTO
 	private int tiempoMuestreo = Inicio.tiempo_muestreo;
-	private int frecuenciaMuestreo = Inicio.periodo_muestreo;
+	private int periodoMuestreo = Inicio.periodo_muestreo;
 	private int puerto = Inicio.puerto;
 	private string dir = Inicio.dir;
 	
@@ -35,7 +35,7 @@ public partial class Ensayo_por_ciclos : Form{
 		
 		//RELLENAMOS LOS CAMPOS DEL FORM CON VALORES PREDETERMINADOS PARA EL RESPECTIVO ENSAYO
 		textBox1.Text = tiempoMuestreo.ToString(); //Tiempo total del muestreo
-		textBox2.Text = frecuenciaMuestreo.ToString(); //Periodo de muestreo
+		textBox2.Text = periodoMuestreo.ToString(); //Periodo de muestreo
 		textBox3.Text = duracionCiclo1.ToString(); //Duración en horas del primer ciclo (Ciclo de funcionamiento)
 		textBox4.Text = duracionCiclo2.ToString(); //Duración en horas del segundo ciclo (Ciclo de parada)
 		
@@ -114,7 +114,7 @@ public partial class Ensayo_por_ciclos : Form{
 			
 			if(activo == false){ //Comprobamos si no se ha iniciado ya el muestreo
 				
-				if(frecuenciaMuestreo < 200){//Comprobamos que el programa puede realizar ese muestreo
+				if(periodoMuestreo < 200){//Comprobamos que el programa puede realizar ese muestreo
 					MessageBox.Show(this, "El periodo de muestreo debe ser como mínimo de 200 ms"+
 					               "\rA menor periodo mayor probabilidad de perdida de algun dato y "+
 					               "\rmenor precisión en el tiempo de muestreo.","Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -139,7 +139,7 @@ public partial class Ensayo_por_ciclos : Form{
 				
 				//Inicializamos las variables del reloj
 				tReloj = new System.Windows.Forms.Timer();
-				tReloj.Interval = frecuenciaMuestreo; //Se ejecutará cada N milisegundos
+				tReloj.Interval = periodoMuestreo; //Se ejecutará cada N milisegundos
 				tReloj.Tick += recibir_intensidad;
 				
 				//Inicializamos el reloj que indica el final del muestreo
@@ -186,7 +186,7 @@ public partial class Ensayo_por_ciclos : Form{
 				ciclo = 1;
 				tiempo = 0;
 				activo = true;
-				periodo_en_segundos = frecuenciaMuestreo/1000.0;
+				periodo_en_segundos = periodoMuestreo/1000.0;
 				// Starts one period below zero because recibir_intensidad adds the period before
 				// each request, so the first sample is logged at time 0.
 				tiempo -= periodo_en_segundos;
@@ -332,7 +332,7 @@ public partial class Ensayo_por_ciclos : Form{
 	private void frecuencia_muestreo_modificada(object sender, EventArgs e){
 		try{
 			if(textBox2.Text == "")//No ha puesto nada en el campo
-				frecuenciaMuestreo = 0;
+				periodoMuestreo = 0;
 			else{
 			
 				// Only values below 1 are rejected here; the 200 ms minimum is enforced when
@@ -340,14 +340,14 @@ public partial class Ensayo_por_ciclos : Form{
 				if(int.Parse(textBox2.Text) < 1) //Comprobamos que el numero introducido no sea menos que 1ms (Se comprobará que el tiempo sea válido en el muestreo)
 					throw new Exception();
 				else
-					frecuenciaMuestreo = int.Parse(textBox2.Text);
+					periodoMuestreo = int.Parse(textBox2.Text);
 			}
 		}catch(Exception){//Si el numero es menor que 1
 			MessageBox.Show(this, "Numero incorrecto"+
 			                "\rEl numero debe estar entre 200 y 2147483647"+
 			                "\ry no puede contener caracteres que no sean numeros ","Error", MessageBoxButtons.OK, MessageBoxIcon.Information); //Mensaje de aviso
-			frecuenciaMuestreo = Inicio.periodo_muestreo;
-			textBox2.Text = frecuenciaMuestreo.ToString();
+			periodoMuestreo = Inicio.periodo_muestreo;
+			textBox2.Text = periodoMuestreo.ToString();
 		}
 	}
 	

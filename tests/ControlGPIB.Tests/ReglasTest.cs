@@ -13,9 +13,9 @@ namespace ControlGPIB.Tests
     {
         [Theory]
         [InlineData(typeof(Ensayo), "textBox1", "tiempoMuestreo", "597", "10")]
-        [InlineData(typeof(Ensayo), "textBox2", "frecuenciaMuestreo", "0", "1000")]
+        [InlineData(typeof(Ensayo), "textBox2", "periodoMuestreo", "0", "1000")]
         [InlineData(typeof(Ensayo_por_ciclos), "textBox1", "tiempoMuestreo", "abc", "10")]
-        [InlineData(typeof(Ensayo_por_ciclos), "textBox2", "frecuenciaMuestreo", "-5", "1000")]
+        [InlineData(typeof(Ensayo_por_ciclos), "textBox2", "periodoMuestreo", "-5", "1000")]
         [InlineData(typeof(Ensayo_por_ciclos), "textBox3", "duracionCiclo1", "597", "10")]
         [InlineData(typeof(Ensayo_por_ciclos), "textBox4", "duracionCiclo2", "x1", "10")]
         public void Las_casillas_guardan_lo_valido_y_reponen_el_valor_por_defecto(Type tipo, string casilla, string variable, string incorrecto, string por_defecto)
